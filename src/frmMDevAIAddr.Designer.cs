@@ -203,7 +203,6 @@ namespace GPRS_Utility
             this.btnQueryTime.Size = new System.Drawing.Size(64, 52);
             this.btnQueryTime.TabIndex = 102;
             this.btnQueryTime.UseVisualStyleBackColor = true;
-            this.btnQueryTime.Visible = false;
             this.btnQueryTime.Click += new System.EventHandler(this.btnQueryTime_Click);
             // 
             // btnAIAddrCencel
