@@ -197,8 +197,6 @@ namespace GPRS_Utility
             ClsMskTxt mskTxt = new ClsMskTxt(dgvSettings[1, e.RowIndex]);
             if (GetGridData(4, e.RowIndex) == "num")
                 mskTxt.Mask = new string('9', GetGridData(6, e.RowIndex).Length);
-            else if (GetGridData(4, e.RowIndex) == "txt")
-                mskTxt.MaxLength = Convert.ToInt32(GetGridData(6, e.RowIndex));
             mskTxt.Text = GetGridData(1, e.RowIndex);
             mskTxt.Bounds = dgvSettings.GetCellDisplayRectangle(1, e.RowIndex, false);
             mskTxt.KeyDown += new KeyEventHandler(mskTxt_KeyDown);
@@ -215,7 +213,7 @@ namespace GPRS_Utility
 
         /// <summary>
         /// Writes the edited text into the cell and the table, unless a number is above the row's
-        /// maximum.
+        /// maximum or a text is longer than it.
         /// </summary>
         private void mskTxt_Leave(object sender, EventArgs e)
         {
@@ -226,16 +224,16 @@ namespace GPRS_Utility
 
             int iRow = mskTxt.cell.RowIndex;
             string strData = mskTxt.Text;
-            if (GetGridData(4, iRow) == "num")
+            uint uiVal = 0;
+            bool bIsNum = GetGridData(4, iRow) == "num";
+            if ((bIsNum && (!UInt32.TryParse(strData, out uiVal) || uiVal > Convert.ToUInt32(GetGridData(6, iRow))))
+                || (GetGridData(4, iRow) == "txt" && strData.Length > Convert.ToInt32(GetGridData(6, iRow))))
             {
-                uint uiVal;
-                if (!UInt32.TryParse(strData, out uiVal) || uiVal > Convert.ToUInt32(GetGridData(6, iRow)))
-                {
-                    setlblCmdStatus(CMD_RESULT.CMD_FAILED, GetGridData(0, iRow) + " must be " + GetGridData(2, iRow) + "!!");
-                    return;
-                }
-                strData = uiVal.ToString();
+                setlblCmdStatus(CMD_RESULT.CMD_FAILED, GetGridData(0, iRow) + " must be " + GetGridData(2, iRow) + "!!");
+                return;
             }
+            if (bIsNum)
+                strData = uiVal.ToString();
             mskTxt.cell.Value = strData;
             PartsInfo.SetGridData(iPIndex, iCIndex, 1, iRow, strData);
         }
