@@ -189,6 +189,10 @@ namespace GPRS_Utility
                 {
                     frmMDevAIAddr frmAI = new frmMDevAIAddr(this, (uint)iCIndex, GetGridData(1, 0), GetGridData(1, 1),
                         Convert.ToUInt32(GetGridData(1, 8)));
+                    // Mono raises TextChanged while Text still holds the mask's prompt characters,
+                    // which the address check cannot parse; blanks it can.
+                    for (int i = 0; i < 16; i++)
+                        ((MaskedTextBox)frmAI.Controls.Find("mTxtAI" + i, true)[0]).PromptChar = ' ';
                     frmAI.ShowDialog();
                 }
                 return;
@@ -199,13 +203,17 @@ namespace GPRS_Utility
                 mskTxt.Mask = new string('9', GetGridData(6, e.RowIndex).Length);
             mskTxt.Text = GetGridData(1, e.RowIndex);
             mskTxt.Bounds = dgvSettings.GetCellDisplayRectangle(1, e.RowIndex, false);
-            mskTxt.KeyDown += new KeyEventHandler(mskTxt_KeyDown);
+            mskTxt.PreviewKeyDown += new PreviewKeyDownEventHandler(mskTxt_PreviewKeyDown);
             mskTxt.Leave += new EventHandler(mskTxt_Leave);
             dgvSettings.Controls.Add(mskTxt);
             mskTxt.Focus();
         }
 
-        private void mskTxt_KeyDown(object sender, KeyEventArgs e)
+        /// <summary>
+        /// Enter ends the edit. The grid would take Enter for itself before a KeyDown reached the
+        /// box.
+        /// </summary>
+        private void mskTxt_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
                 mskTxt_Leave(sender, e);

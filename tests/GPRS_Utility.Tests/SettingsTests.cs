@@ -22,7 +22,7 @@ namespace GPRS_Utility.Tests
             Raise(dgv, "OnCellClick", new DataGridViewCellEventArgs(1, iRow));
             ClsMskTxt mskTxt = dgv.Controls.OfType<ClsMskTxt>().Single();
             mskTxt.Text = strText;
-            Raise(mskTxt, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Raise(mskTxt, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Enter));
             return mskTxt;
         }
 
@@ -53,8 +53,7 @@ namespace GPRS_Utility.Tests
         }
 
         /// <summary>
-        /// Opens AI Address from the table, enters addresses (all five digits of the "00000" mask:
-        /// Mono raises TextChanged while unfilled places still hold prompt characters), asks Query Time, and closes with OK
+        /// Opens AI Address from the table, enters addresses, asks Query Time, and closes with OK
         /// or Cancel; gives back the query speed screen's eight digits and their colours.
         /// </summary>
         static string QueryAndClose(frmMain MFrm, string[] strAddr, string strButton)
@@ -94,13 +93,13 @@ namespace GPRS_Utility.Tests
                 Edit(MFrm, 8, "3");
 
                 // meter01 at address 5 answers in 120 ms: 360 ms for three channels.
-                Assert.Equal("01200360", QueryAndClose(MFrm, new[] { "00100", "70000", "00300" }, "btnAIAddrOK"));
+                Assert.Equal("01200360", QueryAndClose(MFrm, new[] { "100", "70000", "300" }, "btnAIAddrOK"));
                 Assert.Equal(new uint[] { 100, 0, 300, 0 }, frmMain.M_IOInfo.HMIMdevAddr[0].MDevAIAddr.Take(4));
                 Assert.Equal("Read query speed successfully!!", MFrm.tsplblCmdStatus.Text);
 
                 // Nothing answers at address 9; Cancel keeps the stored addresses.
                 Edit(MFrm, 1, "9");
-                Assert.Equal("0r0r0r0r0r0r0r0r", QueryAndClose(MFrm, new[] { "00007", "00008", "00009" }, "btnAIAddrCencel"));
+                Assert.Equal("0r0r0r0r0r0r0r0r", QueryAndClose(MFrm, new[] { "7", "8", "9" }, "btnAIAddrCencel"));
                 Assert.Equal("Query speed: the device timed out!!", MFrm.tsplblCmdStatus.Text);
                 Assert.Equal(new uint[] { 100, 0, 300, 0 }, frmMain.M_IOInfo.HMIMdevAddr[0].MDevAIAddr.Take(4));
             }
