@@ -3,7 +3,7 @@
 // ended by CR LF on standard output: "RTU;HEAD;STATUS;data...", status OK, NO or ER, data from
 // field 3, the layout that CLSGetting and CLSSetting read. socat gives it a pty.
 // Its state comes from the text file named on the command line, one "HEAD=fields" line a command
-// head (records as "ARPT;n=..." and "RDEVT;n=..."), and changes with the commands: a write stores
+// head (records as "ARPT;n=..." and "RDEVT;n=..."; "HEAD=" removes the head), and changes with the commands: a write stores
 // its fields under its head and the matching read returns them; a read of a head the state lacks
 // answers ER.
 using System;
@@ -53,7 +53,10 @@ class UnitStandIn
         foreach (string line in File.ReadAllLines(strStateFile))
         {
             int i = line.IndexOf('=');
-            if (i > 0 && !line.StartsWith("#")) d[line.Substring(0, i)] = line.Substring(i + 1);
+            if (i <= 0 || line.StartsWith("#")) continue;
+            // A later line for the same head wins; an empty one removes it.
+            d.Remove(line.Substring(0, i));
+            if (i + 1 < line.Length) d[line.Substring(0, i)] = line.Substring(i + 1);
         }
         return d;
     }

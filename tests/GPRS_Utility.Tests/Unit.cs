@@ -22,12 +22,20 @@ namespace GPRS_Utility.Tests
         public readonly string Port;
         readonly Process socat;
 
-        public Unit(params string[] lines)
+        public Unit(params string[] lines) : this("mono " + Path.Combine(strDir, "UnitStandIn.exe") + " {0}", lines) { }
+
+        /// <summary>A far end that never answers.</summary>
+        public static Unit Silent()
+        {
+            return new Unit("sleep 60", new string[0]);
+        }
+
+        Unit(string strExec, string[] lines)
         {
             Port = StateFile + ".tty";
             WriteState(lines);
-            socat = Process.Start(new ProcessStartInfo("socat", "pty,link=" + Port + ",raw,echo=0 EXEC:\"mono "
-                + Path.Combine(strDir, "UnitStandIn.exe") + " " + StateFile + "\"") { UseShellExecute = false });
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,link=" + Port + ",raw,echo=0 EXEC:\""
+                + string.Format(strExec, StateFile) + "\"") { UseShellExecute = false });
             Until(() => File.Exists(Port));
         }
 
