@@ -54,14 +54,16 @@ namespace GPRS_Utility.Tests
 
         /// <summary>
         /// Opens AI Address from the table, enters addresses, asks Query Time, and closes with OK
-        /// or Cancel; gives back the query speed screen's eight digits and their colours.
+        /// or Cancel; gives back the query speed screen's eight digits and their colours, and what
+        /// the boxes showed on opening.
         /// </summary>
-        static string QueryAndClose(frmMain MFrm, string[] strAddr, string strButton)
+        static string QueryAndClose(frmMain MFrm, string[] strAddr, string strButton, out string strShown)
         {
-            string strLeds = null;
+            string strLeds = null, strOpened = null;
             // Its boxes and Query Time are enabled once it has been shown.
             WhenShown(f => f is frmMDevAIAddr && Find<Button>(f, "btnQueryTime").CanSelect, frm =>
             {
+                strOpened = string.Join(",", strAddr.Select((a, i) => Find<MaskedTextBox>(frm, "mTxtAI" + i).Text));
                 for (int i = 0; i < strAddr.Length; i++)
                     Find<MaskedTextBox>(frm, "mTxtAI" + i).Text = strAddr[i];
                 Assert.False(Find<MaskedTextBox>(frm, "mTxtAI" + strAddr.Length).Enabled);
@@ -76,6 +78,7 @@ namespace GPRS_Utility.Tests
                 Click(frm, strButton);
             });
             Raise(Find<DataGridView>(MFrm, "dgvSettings"), "OnCellClick", new DataGridViewCellEventArgs(1, 9));
+            strShown = strOpened;
             return strLeds;
         }
 
@@ -93,13 +96,15 @@ namespace GPRS_Utility.Tests
                 Edit(MFrm, 8, "3");
 
                 // meter01 at address 5 answers in 120 ms: 360 ms for three channels.
-                Assert.Equal("01200360", QueryAndClose(MFrm, new[] { "100", "70000", "300" }, "btnAIAddrOK"));
+                string strShown;
+                Assert.Equal("01200360", QueryAndClose(MFrm, new[] { "100", "70000", "300" }, "btnAIAddrOK", out strShown));
                 Assert.Equal(new uint[] { 100, 0, 300, 0 }, frmMain.M_IOInfo.HMIMdevAddr[0].MDevAIAddr.Take(4));
                 Assert.Equal("Read query speed successfully!!", MFrm.tsplblCmdStatus.Text);
 
                 // Nothing answers at address 9; Cancel keeps the stored addresses.
                 Edit(MFrm, 1, "9");
-                Assert.Equal("0r0r0r0r0r0r0r0r", QueryAndClose(MFrm, new[] { "7", "8", "9" }, "btnAIAddrCencel"));
+                Assert.Equal("0r0r0r0r0r0r0r0r", QueryAndClose(MFrm, new[] { "7", "8", "9" }, "btnAIAddrCencel", out strShown));
+                Assert.Equal("100,0,300", strShown);
                 Assert.Equal("Query speed: the device timed out!!", MFrm.tsplblCmdStatus.Text);
                 Assert.Equal(new uint[] { 100, 0, 300, 0 }, frmMain.M_IOInfo.HMIMdevAddr[0].MDevAIAddr.Take(4));
             }
