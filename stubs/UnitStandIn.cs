@@ -137,31 +137,29 @@ class UnitStandIn
             return rec == null ? Reply(head, "ER", "") : Reply(head, "OK", fields[0] + ";" + rec);
         }
 
-        string twin;
+        // The entry of the other form of a description command, for the same channel.
+        string twin = hexTwin.Where(t => t.Key == word || t.Value == word)
+            .Select(t => (t.Key == word ? t.Value : t.Key) + head.Substring(word.Length)).FirstOrDefault();
         if (!bRead)
         {
             // "(-CLR)" empties a field; an entry with every field empty is removed.
             string value = string.Join(";", fields.Skip(iKeys).Select(f => f == "(-CLR)" ? "" : f));
             if (value.Replace(";", "") == "") state.Remove(key); else state[key] = value;
-            foreach (KeyValuePair<string, string> t in hexTwin)
-            {
-                if (word == t.Key) state.Remove(t.Value + head.Substring(word.Length));
-                if (word == t.Value) state.Remove(t.Key + head.Substring(word.Length));
-            }
+            if (twin != null) state.Remove(twin);
             return Reply(head, "OK", "");
         }
-        if (hexTwin.TryGetValue(word, out twin))
+        if (hexTwin.ContainsKey(word))
         {
             // The plain read of a description written in hex gives its bytes as characters.
-            string hex = Get(twin + head.Substring(word.Length));
-            string text = Get(key) ?? (hex == null ? null : HexToText(hex));
+            string text = Get(key) ?? (Get(twin) == null ? null : HexToText(Get(twin)));
             return text == null ? Reply(head, "ER", "") : Reply(head, "OK", "0;" + text);
         }
-        twin = hexTwin.Where(t => t.Value == word).Select(t => t.Key).FirstOrDefault();
-        if (twin != null && Get(key) == null && Get(twin + head.Substring(word.Length)) != null)
-            return Reply(head, "OK", "0;" + Get(twin + head.Substring(word.Length)));
-        if (twin != null && Get(key) != null)
-            return Reply(head, "OK", "1;" + Get(key));
+        if (twin != null)
+        {
+            // The hex read gives a description written in hex as hex (1), a plain one as text (0).
+            string desc = Get(key) != null ? "1;" + Get(key) : Get(twin) != null ? "0;" + Get(twin) : null;
+            return desc == null ? Reply(head, "ER", "") : Reply(head, "OK", desc);
+        }
 
         string stored = Get(key);
         return stored == null ? Reply(head, "ER", "") : Reply(head, "OK", (iKeys > 0 ? string.Join(";", fields) + ";" : "") + stored);
