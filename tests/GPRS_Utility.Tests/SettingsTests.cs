@@ -45,10 +45,10 @@ namespace GPRS_Utility.Tests
                 Assert.Equal("1234", new clsPartsInfo().GetGridData(0, 2, 1, 0));
 
                 Find<ComboBox>(MFrm, "cobTable").SelectedIndex = 0;
-                Edit(MFrm, 0, "GT-540-OEM1-GT-540-OEM1");
+                Edit(MFrm, 0, "RTU-UNIT-01-RTU-UNIT-01");
                 Assert.Equal("Machine Name must be 1~20 Char.!!", MFrm.tsplblCmdStatus.Text);
-                Edit(MFrm, 0, "GT-1");
-                Assert.Equal("GT-1", new clsPartsInfo().GetGridData(0, 0, 1, 0));
+                Edit(MFrm, 0, "RTU-1");
+                Assert.Equal("RTU-1", new clsPartsInfo().GetGridData(0, 0, 1, 0));
             }
         }
 
