@@ -160,15 +160,22 @@ namespace GPRS_Utility
             dgvSettings.Rows.Clear();
             for (int i = 0; i < clsPartsInfo.iChildNum[iPIndex, iCIndex]; i++)
             {
-                dgvSettings.Rows.Add(GetGridData(0, i), GetGridData(1, i), GetGridData(2, i));
                 if (GetGridData(4, i) == "btn")
                 {
+                    // Mono inserts a cell set through dgvSettings[1, i] in front of the old one,
+                    // so the row is built with its button cell in place.
+                    DataGridViewRow row = new DataGridViewRow();
+                    row.Cells.Add(new DataGridViewTextBoxCell());
                     // Only the AI addresses have a dialog in the project.
                     DataGridViewDisableButtonCell btnCell = new DataGridViewDisableButtonCell();
                     btnCell.Enabled = (GetGridData(0, i) == "AI Address");
-                    dgvSettings[1, i] = btnCell;
-                    btnCell.Value = "Set";
+                    row.Cells.Add(btnCell);
+                    row.Cells.Add(new DataGridViewTextBoxCell());
+                    row.SetValues(GetGridData(0, i), "Set", GetGridData(2, i));
+                    dgvSettings.Rows.Add(row);
                 }
+                else
+                    dgvSettings.Rows.Add(GetGridData(0, i), GetGridData(1, i), GetGridData(2, i));
             }
         }
 

@@ -92,6 +92,7 @@ namespace GPRS_Utility.Tests
                 DataGridView dgv = Find<DataGridView>(MFrm, "dgvSettings");
                 Assert.Equal(new[] { false, false, true, false },
                     new[] { 5, 7, 9, 13 }.Select(r => ((DataGridViewDisableButtonCell)dgv[1, r]).Enabled));
+                Assert.Equal("0~65535", dgv[2, 9].Value);
                 Edit(MFrm, 1, "5");
                 Edit(MFrm, 8, "3");
 
