@@ -767,8 +767,8 @@ namespace GPRS_Utility
                     c++;
                 }
                 // The header string runs through index b. It holds the status field plus the one
-                // field after "OK;", but not the description.
-                string strReport1 = System.Text.Encoding.ASCII.GetString(ch, 0, b + 1);
+                // field after "OK;", but not the description. Without "OK;" it is the whole reply.
+                string strReport1 = System.Text.Encoding.ASCII.GetString(ch, 0, b > 0 ? b + 1 : c);
                 string[] strArr = strReport1.Split(chrSplit);
                 if (strArr[2] == "OK")
                 {
@@ -825,7 +825,7 @@ namespace GPRS_Utility
                     }
                     c++;
                 }
-                string strReport1 = System.Text.Encoding.ASCII.GetString(ch, 0, b + 1);
+                string strReport1 = System.Text.Encoding.ASCII.GetString(ch, 0, b > 0 ? b + 1 : c);
                 string[] strArr = strReport1.Split(chrSplit);
                 if (strArr[2] == "OK")
                 {
@@ -1035,7 +1035,7 @@ namespace GPRS_Utility
                     }
                     c++;
                 }
-                string strReport1 = System.Text.Encoding.ASCII.GetString(ch, 0, b + 1);
+                string strReport1 = System.Text.Encoding.ASCII.GetString(ch, 0, b > 0 ? b + 1 : c);
                 string[] strArr = strReport1.Split(chrSplit);
                 if (strArr[2] == "OK")
                 {

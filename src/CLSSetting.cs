@@ -100,14 +100,19 @@ namespace GPRS_Utility
             {
                 string strCmd = "@DEBUG" + strSplit + iEnb;
                 frmMain.serialPort1.Write(strCmd + strEnd);
-                // The two loops read lines until the result meets the break condition. Any read
-                // exception, such as a timeout, leaves through the catch and returns false.
+                // Switching off reads off the debug lines until the port falls silent: that read
+                // timeout ends the loop. Any other read exception leaves through the catch and
+                // returns false.
                 if (iEnb == 0)
                 {
-                    while (true)
+                    try
                     {
-                        if (frmMain.serialPort1.ReadLine() == null) break;
+                        while (true)
+                        {
+                            if (frmMain.serialPort1.ReadLine() == null) break;
+                        }
                     }
+                    catch (TimeoutException) { }
                 }
                 else
                 {

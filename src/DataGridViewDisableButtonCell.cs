@@ -96,12 +96,12 @@ namespace GPRS_Utility
                     PushButtonState.Disabled);
 
                 // Draw the disabled button text. 
-                if (FormattedValue is String)
+                if (formattedValue is String)
                 {
                     // The text is drawn in the system gray colour so it matches the disabled
                     // button face. Values that are not strings draw no text.
                     TextRenderer.DrawText(graphics,
-                        (string)FormattedValue,
+                        (string)formattedValue,
                         this.DataGridView.Font,
                         buttonArea,
                         SystemColors.GrayText);

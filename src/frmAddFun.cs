@@ -158,8 +158,9 @@ namespace GPRS_Utility
             }
 
             // The "000" mask allows at most three digits, so with this check only 100 to 999 ms
-            // reaches the device.
-            if (Convert.ToUInt32(mtxtMdevTimeout.Text) < 100)
+            // reaches the device. An empty box is refused the same way.
+            uint iTimeout;
+            if (!UInt32.TryParse(mtxtMdevTimeout.Text, out iTimeout) || iTimeout < 100)
             {
                 frmMain.serialPort1.ReadTimeout = iCurrTimeout;
                 strMessage = "Modbus timeout must be greater than 100!!";

@@ -63,6 +63,13 @@ namespace GPRS_Utility.Tests
                 MFrm.Getting.getMDevTimeout(out iTimeout, out strReport);
                 Assert.Equal(250, iTimeout);
 
+                // An empty box is refused the same way, and the port's read timeout is put back.
+                mtxt.Text = "";
+                MFrm.tsplblCmdStatus.Text = "";
+                Click(frm, "btnSetMdevTimeout");
+                Assert.Equal("Modbus timeout must be greater than 100!!", MFrm.tsplblCmdStatus.Text);
+                Assert.Equal(1000, frmMain.serialPort1.ReadTimeout);
+
                 Click(frm, "btnReadMdevTimeout");
                 Assert.Equal("250", mtxt.Text);
             }
