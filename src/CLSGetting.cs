@@ -2329,8 +2329,8 @@ namespace GPRS_Utility
             }
         }
         /// <summary>
-        /// Convert.ToSingle parses with the current culture. On a system whose decimal separator is
-        /// a comma, a value such as "1.5" parses differently or throws.
+        /// Convert.ToSingle parses with the invariant culture, as the unit sends "1.5" whatever
+        /// the system's decimal separator.
         /// </summary>
         public bool getAIVal(out float AIV_Org, out float AIV_Cal, out string strReport)
         {
@@ -2342,8 +2342,8 @@ namespace GPRS_Utility
                 string[] strArr = strReport.Split(chrSplit);
                 if (strArr[2] == "OK")
                 {
-                    AIV_Org = Convert.ToSingle(strArr[3]);
-                    AIV_Cal = Convert.ToSingle(strArr[4]);
+                    AIV_Org = Convert.ToSingle(strArr[3], System.Globalization.CultureInfo.InvariantCulture);
+                    AIV_Cal = Convert.ToSingle(strArr[4], System.Globalization.CultureInfo.InvariantCulture);
                     return true;
                 }
                 else
@@ -2362,7 +2362,7 @@ namespace GPRS_Utility
             }
         }
         /// <summary>
-        /// Parsed with the current culture, like getAIVal.
+        /// Parsed with the invariant culture, like getAIVal.
         /// </summary>
         public bool getAICal(out float gain, out float offset, out string strReport)
         {
@@ -2374,8 +2374,8 @@ namespace GPRS_Utility
                 string[] strArr = strReport.Split(chrSplit);
                 if (strArr[2] == "OK")
                 {
-                    gain = Convert.ToSingle(strArr[3]);
-                    offset = Convert.ToSingle(strArr[4]);
+                    gain = Convert.ToSingle(strArr[3], System.Globalization.CultureInfo.InvariantCulture);
+                    offset = Convert.ToSingle(strArr[4], System.Globalization.CultureInfo.InvariantCulture);
                     return true;
                 }
                 else
@@ -2704,7 +2704,7 @@ namespace GPRS_Utility
             }
         }
         /// <summary>
-        /// Parsed with the current culture. Both readings default to 0.0 on failure.
+        /// Parsed with the invariant culture. Both readings default to 0.0 on failure.
         /// </summary>
         public bool getTempAndHumidity(out float iTemperature , out float iHumidity , out string strReport)
         {
@@ -2716,8 +2716,8 @@ namespace GPRS_Utility
                 string[] strArr = strReport.Split(chrSplit);
                 if (strArr[2] == "OK")
                 {
-                    iTemperature = Convert.ToSingle(strArr[3]);
-                    iHumidity = Convert.ToSingle(strArr[4]);
+                    iTemperature = Convert.ToSingle(strArr[3], System.Globalization.CultureInfo.InvariantCulture);
+                    iHumidity = Convert.ToSingle(strArr[4], System.Globalization.CultureInfo.InvariantCulture);
                     return true;
                 }
                 else

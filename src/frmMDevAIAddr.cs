@@ -92,6 +92,7 @@ namespace GPRS_Utility
         {
             frmMdevSpeed frmLCS = new frmMdevSpeed(MFrm, MDevAddress, 4, AICount);
             frmLCS.ShowDialog();
+            frmLCS.Dispose();
         }
 
     }

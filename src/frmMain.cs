@@ -201,6 +201,7 @@ namespace GPRS_Utility
                     for (int i = 0; i < 16; i++)
                         ((MaskedTextBox)frmAI.Controls.Find("mTxtAI" + i, true)[0]).PromptChar = ' ';
                     frmAI.ShowDialog();
+                    frmAI.Dispose();
                 }
                 return;
             }

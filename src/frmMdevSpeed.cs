@@ -155,7 +155,7 @@ namespace GPRS_Utility
                     ShowLED(1, 0, 1);
                     ShowLED(2, 0, 1);
                     szStringData = rm.GetString("strReadSpeedTimeout");
-                    MFrm.setlblCmdStatus(1, szStringData);
+                    MFrm.setlblCmdStatus(0, szStringData);
                    
                 }
                 else
