@@ -65,9 +65,9 @@ namespace GPRS_Utility
             MFrm.tspMainProgress.Value = 66;
 
             Boolean bSucceed = false;
-            int iHundredthOfSeconds;
+            int iPINStatus;
             //確認是否已登入
-            Getting.getIsLoginFlag(out bSucceed, out iHundredthOfSeconds, out strTemp);
+            Getting.getIsLoginFlag(out bSucceed, out iPINStatus, out strTemp);
             if (!bSucceed)
             {
                 Cursor = Cursors.Default;
@@ -138,9 +138,9 @@ namespace GPRS_Utility
                 // login-check reply.
                 frmMain.serialPort1.DiscardInBuffer();
             }
-            int iHundredthOfSeconds;
+            int iPINStatus;
             //確認是否已登入
-            Getting.getIsLoginFlag(out bUNLOCK, out iHundredthOfSeconds, out strTemp);
+            Getting.getIsLoginFlag(out bUNLOCK, out iPINStatus, out strTemp);
             if (!bUNLOCK)
             {
                 frmMain.serialPort1.ReadTimeout = iCurrTimeout;

@@ -50,7 +50,7 @@ namespace GPRS_Utility
         {
             string str;
             string strInformation;
-            int iCSQ;
+            int iPINStatus;
             bool bCmdFunSta = true;
             bool bSndCmdFunSta = true;
 
@@ -73,7 +73,7 @@ namespace GPRS_Utility
                 frmMain.serialPort1.DiscardInBuffer();
             }
 
-            Getting.getIsLoginFlag(out bIsLogin, out iCSQ, out strInformation);
+            Getting.getIsLoginFlag(out bIsLogin, out iPINStatus, out strInformation);
             // The login check fails before the timeout is changed, so nothing needs restoring
             // here.
             if (!bIsLogin)

@@ -99,7 +99,7 @@ namespace GPRS_Utility
             string szStringData;
             string szErrorMsg;
             int RetVal = 0;
-            int getreplystatus;
+            int iPINStatus;
             uint Result_Speed;
             bool Reflect = false;
 
@@ -123,7 +123,7 @@ namespace GPRS_Utility
                 frmMain.serialPort1.DiscardInBuffer();
             }
 
-            Getting.getIsLoginFlag(out bIsLogin, out getreplystatus, out szErrorMsg);
+            Getting.getIsLoginFlag(out bIsLogin, out iPINStatus, out szErrorMsg);
             if (!bIsLogin)
             {
                 this.Cursor = Cursors.Default;

@@ -71,8 +71,8 @@ namespace GPRS_Utility
 
             //確認是否已經登入
             bool IsLoginFlag;
-            int IsLogin;
-            Getting.getIsLoginFlag(out IsLoginFlag, out IsLogin, out rs);
+            int iPINStatus;
+            Getting.getIsLoginFlag(out IsLoginFlag, out iPINStatus, out rs);
             if (!IsLoginFlag)
             {
                 this.Cursor = Cursors.Default;
