@@ -20,7 +20,7 @@ namespace GPRS_Utility
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.btnCSQ = new System.Windows.Forms.Button();
+            this.btnRefresh = new System.Windows.Forms.Button();
             this.dgvStTable = new System.Windows.Forms.DataGridView();
             this.Parameters = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Discription = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -28,12 +28,12 @@ namespace GPRS_Utility
             ((System.ComponentModel.ISupportInitialize)(this.dgvStTable)).BeginInit();
             this.SuspendLayout();
             // 
-            // btnCSQ
+            // btnRefresh
             // 
-            resources.ApplyResources(this.btnCSQ, "btnCSQ");
-            this.btnCSQ.Name = "btnCSQ";
-            this.btnCSQ.UseVisualStyleBackColor = true;
-            this.btnCSQ.Click += new System.EventHandler(this.btnCSQ_Click);
+            resources.ApplyResources(this.btnRefresh, "btnRefresh");
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             // 
             // dgvStTable
             // 
@@ -94,19 +94,19 @@ namespace GPRS_Utility
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.btnCSQ);
+            this.Controls.Add(this.btnRefresh);
             this.Controls.Add(this.dgvStTable);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmDevStatus";
-            this.Load += new System.EventHandler(this.frmSysEvtMsg_Load);
+            this.Load += new System.EventHandler(this.frmDevStatus_Load);
             this.Shown += new System.EventHandler(this.frmDevStatus_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.dgvStTable)).EndInit();
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.Button btnCSQ;
+        private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.DataGridView dgvStTable;
         private System.Windows.Forms.DataGridViewTextBoxColumn Parameters;
         private System.Windows.Forms.DataGridViewTextBoxColumn Discription;

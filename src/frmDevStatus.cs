@@ -29,7 +29,7 @@ namespace GPRS_Utility
         }
 
         //加载界面资源
-        private void frmSysEvtMsg_Load(object sender, EventArgs e)
+        private void frmDevStatus_Load(object sender, EventArgs e)
         {
             rm = new ResourceManager("GPRS_Utility.Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly());
         }
@@ -38,7 +38,7 @@ namespace GPRS_Utility
         {
             update_status();
         }
-        private void btnCSQ_Click(object sender, EventArgs e)
+        private void btnRefresh_Click(object sender, EventArgs e)
         {
             update_status();
         }

@@ -30,7 +30,7 @@ namespace GPRS_Utility.Tests
                 string strReport;
                 MFrm.Setting.setDefaultSettings(out strReport);
                 Func<string> msg = CloseMessageBox();
-                Click(Open<frmDevStatus>(), "btnCSQ");
+                Click(Open<frmDevStatus>(), "btnRefresh");
                 Until(() => msg() != null);
                 Assert.Equal("Failed to read from the unit!!", msg());
                 Assert.Equal("Failed to read from the unit!!", MFrm.tsplblCmdStatus.Text);
