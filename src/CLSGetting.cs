@@ -2648,11 +2648,11 @@ namespace GPRS_Utility
         /// All parameters go out as ';'-separated fields after the keyword, in this order: ID,
         /// function code, address, timeout.
         /// </summary>
-        public bool getMDevSpeed(string iMdevID ,uint uiMdevFC , int iMdevAddr, int iMdevTimeout , out int iResult , out uint iTime , out string strReport)
+        public bool getMDevSpeed(string strMdevID ,uint uiMdevFC , int iMdevAddr, int iMdevTimeout , out int iResult , out uint iTime , out string strReport)
         {
             try
             {
-                frmMain.serialPort1.Write("@MSPEED" + strSplit + iMdevID + strSplit + uiMdevFC + strSplit + iMdevAddr + strSplit + iMdevTimeout + strEnd);
+                frmMain.serialPort1.Write("@MSPEED" + strSplit + strMdevID + strSplit + uiMdevFC + strSplit + iMdevAddr + strSplit + iMdevTimeout + strEnd);
                 strReport = frmMain.serialPort1.ReadLine();
 
                 string[] strArr = strReport.Split(chrSplit);
@@ -2706,7 +2706,7 @@ namespace GPRS_Utility
         /// <summary>
         /// Parsed with the invariant culture. Both readings default to 0.0 on failure.
         /// </summary>
-        public bool getTempAndHumidity(out float iTemperature , out float iHumidity , out string strReport)
+        public bool getTempAndHumidity(out float fTemperature , out float fHumidity , out string strReport)
         {
             try
             {
@@ -2716,21 +2716,21 @@ namespace GPRS_Utility
                 string[] strArr = strReport.Split(chrSplit);
                 if (strArr[2] == "OK")
                 {
-                    iTemperature = Convert.ToSingle(strArr[3], System.Globalization.CultureInfo.InvariantCulture);
-                    iHumidity = Convert.ToSingle(strArr[4], System.Globalization.CultureInfo.InvariantCulture);
+                    fTemperature = Convert.ToSingle(strArr[3], System.Globalization.CultureInfo.InvariantCulture);
+                    fHumidity = Convert.ToSingle(strArr[4], System.Globalization.CultureInfo.InvariantCulture);
                     return true;
                 }
                 else
                 {
-                    iTemperature = 0.0f;
-                    iHumidity = 0.0f;
+                    fTemperature = 0.0f;
+                    fHumidity = 0.0f;
                     return false;
                 }
             }
             catch (Exception ex)
             {
-                iTemperature = 0.0f;
-                iHumidity = 0.0f;
+                fTemperature = 0.0f;
+                fHumidity = 0.0f;
                 strReport = ex.Message;
                 return false;
             }

@@ -90,9 +90,9 @@ namespace GPRS_Utility
 
         private void btnQueryTime_Click(object sender, EventArgs e)
         {
-            frmMdevSpeed frmLCS = new frmMdevSpeed(MFrm, MDevAddress, 4, AICount);
-            frmLCS.ShowDialog();
-            frmLCS.Dispose();
+            frmMdevSpeed frmSpeed = new frmMdevSpeed(MFrm, MDevAddress, 4, AICount);
+            frmSpeed.ShowDialog();
+            frmSpeed.Dispose();
         }
 
     }

@@ -16,11 +16,11 @@ namespace GPRS_Utility
         public CLSSetting Setting = new CLSSetting();
         public CLSGetting Getting = new CLSGetting();
 
-        public frmMdevSpeed(frmMain Mf, string uiMDevAddr, uint uiFC, uint uiCount)
+        public frmMdevSpeed(frmMain Mf, string strMDevAddr, uint uiFC, uint uiCount)
         {
             InitializeComponent();
             MFrm = Mf;
-            MDevAddress = uiMDevAddr;
+            MDevAddress = strMDevAddr;
             MDevFC = uiFC;
             IOCount=uiCount;
             // A code other than 1 to 4 leaves the designer title and group text unchanged.
@@ -101,7 +101,7 @@ namespace GPRS_Utility
             int RetVal = 0;
             int iPINStatus;
             uint Result_Speed;
-            bool Reflect = false;
+            bool bSucceed = false;
 
             this.Cursor = Cursors.WaitCursor;
             ClearInfo();
@@ -137,9 +137,9 @@ namespace GPRS_Utility
                 return;
             }
             #region
-            Reflect = Getting.getMDevSpeed(MDevAddress, MDevFC,0, 100, out RetVal, out Result_Speed, out szErrorMsg);
+            bSucceed = Getting.getMDevSpeed(MDevAddress, MDevFC,0, 100, out RetVal, out Result_Speed, out szErrorMsg);
 
-            if (Reflect)
+            if (bSucceed)
             {
                 if (RetVal == 1)
                 {

@@ -88,21 +88,21 @@ namespace GPRS_Utility
             }
 
             //*讀取值*//
-            float tVal1, tVal2;
-            // The labels are filled whatever flag returns; flag only chooses the status message
+            float fTemperature, fHumidity;
+            // The labels are filled whatever the read returns; bSucceed only chooses the status message
             // and its code.
-            bool flag = Getting.getTempAndHumidity(out tVal1, out tVal2, out rs);
+            bool bSucceed = Getting.getTempAndHumidity(out fTemperature, out fHumidity, out rs);
 
-            lbTemperature1.Text = tVal1.ToString();
+            lbTemperature1.Text = fTemperature.ToString();
             // A reading of 999 is copied to the Fahrenheit label unconverted; any other value is
             // converted, e.g. 25 °C gives 25 * 9 / 5 + 32 = 77 °F.
-            if (tVal1 == 999)
-                lbTemperature2.Text = tVal1.ToString();
+            if (fTemperature == 999)
+                lbTemperature2.Text = fTemperature.ToString();
             else
-                lbTemperature2.Text = (tVal1 * 9 / 5 +32).ToString();
-            lbHumidity.Text = tVal2.ToString();
+                lbTemperature2.Text = (fTemperature * 9 / 5 +32).ToString();
+            lbHumidity.Text = fHumidity.ToString();
 
-            if (flag)
+            if (bSucceed)
             {
                 msg = "Read temperature and humidity value successfully!!";
                 MFrm.setlblCmdStatus(1, msg);
