@@ -60,7 +60,7 @@ namespace GPRS_Utility
                 if (strArr[2] == "OK")
                 {
                     bFlag = Convert.ToBoolean(Convert.ToInt32(strArr[3]));
-                    PINStatus = Convert.ToInt32(Convert.ToInt32(strArr[4]));
+                    PINStatus = Convert.ToInt32(strArr[4]);
                     return true;
                 }
                 else

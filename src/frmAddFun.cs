@@ -110,11 +110,9 @@ namespace GPRS_Utility
             string strTemp;
 
             // Saved so the shared port's timeout can be put back afterwards, whatever the outcome.
-            int iCurrTimeout = (int)frmMain.serialPort1.ReadTimeout;
+            int iCurrTimeout = frmMain.serialPort1.ReadTimeout;
 
             Boolean bSucceed = true;
-
-            System.Resources.ResourceManager rm = new System.Resources.ResourceManager("GPRS_Utility.Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly()); 
 
             strMessage = rm.GetString("strSetting");
             MFrm.setlblCmdStatus(1, strMessage);

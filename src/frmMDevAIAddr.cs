@@ -68,7 +68,7 @@ namespace GPRS_Utility
             int index = 0;
             try
             {
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < AITotalChannel; i++)
                 {
                     index = i;
                     // Mask "00000" admits up to 99999, so anything above 65535 is reset to "0".

@@ -146,7 +146,7 @@ namespace GPRS_Utility
                     ShowLED(1, Result_Speed, 0);
                     // Total for all channels is the single-channel time times the channel count,
                     // e.g. 25 ms × 8 = 200 ms. The product is uint and wraps if it overflows.
-                    ShowLED(2, (uint)(Result_Speed * IOCount), 0);
+                    ShowLED(2, Result_Speed * IOCount, 0);
                     szStringData = rm.GetString("strReadSpeedSuccess");
                     MFrm.setlblCmdStatus(1, szStringData);
                 }
