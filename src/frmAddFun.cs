@@ -52,7 +52,7 @@ namespace GPRS_Utility
             this.mtxtMdevTimeout.Text = "";
 
             string strMessage = rm.GetString("strReading");
-            MFrm.setlblCmdStatus(1, strMessage);
+            MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_SUCCESS, strMessage);
             // Lets the status text repaint before the blocking serial calls below.
             Application.DoEvents();
 
@@ -92,12 +92,12 @@ namespace GPRS_Utility
             if (bSucceed)
             {
                 strMessage = "Read modbus timeout successfully!!";
-                MFrm.setlblCmdStatus(1, strMessage);
+                MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_SUCCESS, strMessage);
             }
             else
             {
                 strMessage = "Failed to read modbus timeout!!";
-                MFrm.setlblCmdStatus(0, strMessage);
+                MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_FAILED, strMessage);
             }
  
             MFrm.tspMainProgress.Value = 100; MFrm.tspMainProgress.Visible = false;
@@ -115,7 +115,7 @@ namespace GPRS_Utility
             Boolean bSucceed = true;
 
             strMessage = rm.GetString("strSetting");
-            MFrm.setlblCmdStatus(1, strMessage);
+            MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_SUCCESS, strMessage);
             Application.DoEvents();
 
             MFrm.tspMainProgress.Value = 0; MFrm.tspMainProgress.Visible = true;
@@ -162,7 +162,7 @@ namespace GPRS_Utility
             {
                 frmMain.serialPort1.ReadTimeout = iCurrTimeout;
                 strMessage = "Modbus timeout must be greater than 100!!";
-                MFrm.setlblCmdStatus(0, strMessage);
+                MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_FAILED, strMessage);
                 MFrm.tspMainProgress.Value = 100; MFrm.tspMainProgress.Visible = false;
                 Cursor = Cursors.Default;
                 return;            	
@@ -172,12 +172,12 @@ namespace GPRS_Utility
             if (bSucceed)
             {
                 strMessage = "Set modbus timeout successfully!!";
-                MFrm.setlblCmdStatus(1, strMessage);
+                MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_SUCCESS, strMessage);
             }
             else
             {
                 strMessage = "Failed to set modbus timeout!!";
-                MFrm.setlblCmdStatus(0, strMessage);
+                MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_FAILED, strMessage);
             }
 
             frmMain.serialPort1.ReadTimeout = iCurrTimeout;

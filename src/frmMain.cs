@@ -74,11 +74,6 @@ namespace GPRS_Utility
             tsplblCmdStatus.Text = strMessage;
         }
 
-        public void setlblCmdStatus(int iResult, string strMessage)
-        {
-            setlblCmdStatus((CMD_RESULT)iResult, strMessage);
-        }
-
         /// <summary>
         /// Tells the unit to drop the login, then puts the window back in its logged-out state.
         /// </summary>

@@ -106,7 +106,7 @@ namespace GPRS_Utility
             this.Cursor = Cursors.WaitCursor;
             ClearInfo();
             szStringData = rm.GetString("strReading");
-            MFrm.setlblCmdStatus(1, szStringData);
+            MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_SUCCESS, szStringData);
             // Lets the status text repaint before the blocking serial calls below.
             Application.DoEvents();
             MFrm.tspMainProgress.Value = 0;
@@ -148,14 +148,14 @@ namespace GPRS_Utility
                     // e.g. 25 ms × 8 = 200 ms. The product is uint and wraps if it overflows.
                     ShowLED(2, Result_Speed * IOCount, 0);
                     szStringData = rm.GetString("strReadSpeedSuccess");
-                    MFrm.setlblCmdStatus(1, szStringData);
+                    MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_SUCCESS, szStringData);
                 }
                 else if (RetVal == -2)
                 {
                     ShowLED(1, 0, 1);
                     ShowLED(2, 0, 1);
                     szStringData = rm.GetString("strReadSpeedTimeout");
-                    MFrm.setlblCmdStatus(0, szStringData);
+                    MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_FAILED, szStringData);
                    
                 }
                 else
@@ -163,7 +163,7 @@ namespace GPRS_Utility
                     ShowLED(1, 0, 1);
                     ShowLED(2, 0, 1);
                     szStringData = rm.GetString("strReadSpeedFail");
-                    MFrm.setlblCmdStatus(0, szStringData);
+                    MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_FAILED, szStringData);
                 }
             }
             else {
@@ -171,7 +171,7 @@ namespace GPRS_Utility
                 // zeros from ClearInfo.
                 ShowLED(1, 0, 1);
                 szStringData = rm.GetString("strReadSpeedFail");
-                MFrm.setlblCmdStatus(0, szStringData);
+                MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_FAILED, szStringData);
             }
 
             #endregion

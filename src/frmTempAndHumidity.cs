@@ -55,7 +55,7 @@ namespace GPRS_Utility
             Clear_Info();   //先清除欄位內資訊
 
             string msg = rm.GetString("strReading");    //讀取中...
-            MFrm.setlblCmdStatus(1, msg);   //顯示目前動作狀態
+            MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_SUCCESS, msg);   //顯示目前動作狀態
             // Lets the status bar repaint before the blocking device calls.
             Application.DoEvents();
             MFrm.tspMainProgress.Value = 0;
@@ -105,12 +105,12 @@ namespace GPRS_Utility
             if (bSucceed)
             {
                 msg = "Read temperature and humidity value successfully!!";
-                MFrm.setlblCmdStatus(1, msg);
+                MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_SUCCESS, msg);
             }
             else
             {
                 msg = "Failed to read temperature and humidity value!!";
-                MFrm.setlblCmdStatus(0, msg);
+                MFrm.setlblCmdStatus(frmMain.CMD_RESULT.CMD_FAILED, msg);
             }
 
             MFrm.tspMainProgress.Value = 100;
