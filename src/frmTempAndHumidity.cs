@@ -89,8 +89,8 @@ namespace GPRS_Utility
 
             //*讀取值*//
             float fTemperature, fHumidity;
-            // The labels are filled whatever the read returns; bSucceed only chooses the status message
-            // and its code.
+            // The labels are filled whatever the read returns; bSucceed only chooses the status
+            // message and its code.
             bool bSucceed = Getting.getTempAndHumidity(out fTemperature, out fHumidity, out rs);
 
             lbTemperature1.Text = fTemperature.ToString();
